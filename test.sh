@@ -11,8 +11,8 @@ result() {
     if [ $? = 0 ]; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $1"; fi
 }
 for model in Chair Lamp Stool; do
-    out=$(http_proxy=http://127.0.0.1:$port dotnet run --no-build -- $model)
-    grep -qx "Instantiated ${model}Model(Clone)" <<< "$out"; result "Enable$model"
+    out=$(http_proxy=http://127.0.0.1:$port dotnet run --no-build -- $model $model)
+    [ $(grep -cx "Instantiated ${model}Model(Clone)" <<< "$out") = 2 ]; result "Enable$model"
 done
 out=$(http_proxy=http://127.0.0.1:9 dotnet run --no-build -- Chair)
 grep -q "refused" <<< "$out" && ! grep -q Instantiated <<< "$out"; result "download error"

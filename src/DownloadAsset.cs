@@ -24,6 +24,7 @@ public class DownloadAsset : MonoBehaviour {
 
             mChair = chair.asset as GameObject;
             Instantiate(mChair);
+            assetBundle.Unload(false);
         } else {
             Debug.Log(www.error);
         }
@@ -40,6 +41,7 @@ public class DownloadAsset : MonoBehaviour {
 
             mLamp = lamp.asset as GameObject;
             Instantiate(mLamp);
+            assetBundle.Unload(false);
         } else {
             Debug.Log(www.error);
         }
@@ -56,6 +58,7 @@ public class DownloadAsset : MonoBehaviour {
 
             mStool = stool.asset as GameObject;
             Instantiate(mStool);
+            assetBundle.Unload(false);
         } else {
             Debug.Log(www.error);
         }

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine and its renderer: only what src/DownloadAsset.cs calls.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 
@@ -36,18 +37,23 @@ namespace UnityEngine {
         public WWW(string url) {
             try {
                 var text = new HttpClient().GetStringAsync(url).GetAwaiter().GetResult();
-                assetBundle = new AssetBundle { names = text.Split('\n', StringSplitOptions.TrimEntries) };
+                assetBundle = AssetBundle.loaded.Add(url) ? new AssetBundle { name = url, names = text.Split('\n', StringSplitOptions.TrimEntries) } : null;
             } catch (Exception e) {
                 error = e.Message;
             }
         }
     }
 
-    public class AssetBundle {
+    public class AssetBundle : Object {
+        public static HashSet<string> loaded = new();
         public string[] names;
 
         public AssetBundleRequest LoadAssetAsync<T>(string name) where T : Object, new() {
             return new AssetBundleRequest { asset = names.Contains(name) ? new T { name = name } : null };
+        }
+
+        public void Unload(bool unloadAllLoadedObjects) {
+            loaded.Remove(name);
         }
     }
 
